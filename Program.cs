@@ -1,4 +1,4 @@
-// The engine's part: one FixedUpdate an input line "h v jump".
+// The engine's part: one FixedUpdate a line "h v jump".
 using UnityEngine;
 
 var body = new Rigidbody();

@@ -13,7 +13,7 @@ public static class Vector3Extensions
     }
 }
 
-// The body has no parent and is never turned.
+// The body is never parented or turned.
 public class Transform
 {
     public Vector3 position;
