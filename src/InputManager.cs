@@ -18,10 +18,9 @@ public class InputManager : MonoBehaviour
 
         if (Math.Abs(Input.GetAxis("Jump") - 1) < 0.001) _movement.Jump();
 
-        // A downward ray of 1.05 units re-arms jumping; it only runs while not grounded.
-        if (!_movement.IsGrounded() && 
-            Physics.Raycast(transform.position, transform.up * -1, out _, 1.05f))
-            _movement.Ground();
+        // A downward 1.05-unit ray arms jumping on a hit while jump is let go.
+        _movement.Ground(Input.GetAxis("Jump") < 1 &&
+            Physics.Raycast(transform.position, transform.up * -1, out _, 1.05f));
 
         // Falling below height zero teleports the body to 1.5 units above the world origin, not to
         // its starting position.

@@ -38,9 +38,9 @@ public class Movement : MonoBehaviour
         return _isGrounded;
     }
 
-    public void Ground()
+    public void Ground(bool grounded)
     {
-        _isGrounded = true;
+        _isGrounded = grounded;
     }
 
     public void SetPos(Vector3 pos)

@@ -1,4 +1,3 @@
-// The player built and stepped as Program.cs does.
 using UnityEngine;
 using Xunit;
 
@@ -32,9 +31,12 @@ public class PlayerTests
     [Fact]
     public void JumpsOnceGroundedOnAFullAxis()
     {
+        Step(0, 0, 0);
+        Step(0, 0, 0, 3);
         Assert.Equal(Vector3.Zero, Step(0, 0, 1, 3));
         Step(0, 0, 0);
         Assert.Equal(Vector3.Zero, Step(0, 0, 0.5f));
+        Assert.Equal(100 * Vector3.UnitY, Step(0, 0, 1));
         Assert.Equal(100 * Vector3.UnitY, Step(0, 0, 1));
     }
 
