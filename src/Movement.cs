@@ -21,7 +21,7 @@ public class Movement : MonoBehaviour
         // Each physics step moves 0.15 units per full axis times the multiplier, relative to
         // facing.
         _rigidbody.MovePosition(t.position + v * 0.15f * movementSpeedMultiplier * t.forward + 
-                                0.15f * h * 1 * movementSpeedMultiplier * t.right);
+                                0.15f * h * movementSpeedMultiplier * t.right);
     }
 
     public void Jump()
